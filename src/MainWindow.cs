@@ -45,9 +45,9 @@ namespace Spracheditor
         }
 
         /// <summary>
-        /// Loadable Object
+        /// Loaded voice file
         /// </summary>
-        private Loadable _loadable;
+        private OGGFile _loadable;
 
         /// <summary>
         /// selected Item
@@ -474,9 +474,9 @@ namespace Spracheditor
             BackgroundWorker worker = sender as BackgroundWorker;
             try
             {
-                // This runs on the worker thread. Loadable receives the worker so it can report
+                // This runs on the worker thread. OGGFile receives the worker so it can report
                 // progress, which arrives in Loader_ProgressChanged.
-                e.Result = new Loadable((string)e.Argument, worker);
+                e.Result = new OGGFile((string)e.Argument, worker);
             }
             catch (Exception ex)
             {
@@ -497,11 +497,11 @@ namespace Spracheditor
             this.statusLabel.Text = Resources.Ready;
             this.öffnenToolStripButton.Enabled = true;
             this.öffnenToolStripMenuItem.Enabled = true;
-            // e.Result is never null here, because Loader_DoWork always stores either a Loadable
+            // e.Result is never null here, because Loader_DoWork always stores either an OGGFile
             // or the caught exception.
-            if (e.Result.GetType() == typeof(Loadable))
+            if (e.Result.GetType() == typeof(OGGFile))
             {
-                this._loadable = (Loadable)e.Result;
+                this._loadable = (OGGFile)e.Result;
                 this.label_filename.Text = Path.GetFileNameWithoutExtension(this._loadable.Filename());
                 this.listView1.Items.Clear();
                 // Items are placed into Groups[0], the first group added to the list.
@@ -588,7 +588,8 @@ namespace Spracheditor
                         Attachment attachment = new Attachment(file, "application/octet-stream");
                         mail.Attachments.Add(attachment);
 
-                        this._client = new SmtpClient("mail.gmx.net");
+                        // Host and port come from the program's configuration (system.net/mailSettings).
+                        this._client = new SmtpClient();
                         this._client.Credentials = new NetworkCredential("voicefiles@mail.example", "<SMTP_PASSWORD>");
                         this._client.SendCompleted += new SendCompletedEventHandler(sendFileCompleted);
                         // SendAsync returns at once. _sendingMail blocks a second send until

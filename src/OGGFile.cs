@@ -5,7 +5,7 @@ using System.IO;
 using Spracheditor.Exceptions;
 using Spracheditor.Properties;
 using System.ComponentModel;
-using Spracheditor.OGG;
+using Spracheditor.DB;
 
 namespace Spracheditor
 {
@@ -250,7 +250,7 @@ namespace Spracheditor
         /// <returns>File size in bytes</returns>
         public int Length()
         {
-            return _streams.Length;
+            return _streams.ByteLength;
         }
         /// <summary>
         /// Gets the number of ogg streams

@@ -382,7 +382,8 @@ namespace Spracheditor.Sound
 			/// </summary>
 			public void PlayOggDecodeThreadProc()
 			{
-				VorbisFile ogg = new VorbisFile(memFile);
+				// Only the Stream overload sets memFile; the file name overloads decode the named file.
+				VorbisFile ogg = new VorbisFile(memFile ?? File.OpenRead(fileName));
 				Info info = ogg.getInfo(-1);
 				int result;
 				SecondaryBuffer playBuffer = null;
