@@ -118,7 +118,9 @@ namespace Spracheditor
                         while (Id[0] != 0)
                         {
                             builder.Append((char)Id[0]);
-                            r.BaseStream.Read(Id, 0, 1);
+                            // A file that ends inside an identifier is cut short.
+                            if (r.BaseStream.Read(Id, 0, 1) == 0)
+                                throw ExceptionFactory.InvalidDataException(String.Format(Resources.InvalidFile, Path.GetFileName(filename)));
                         }
 
                         // Now Read Bitstreams
