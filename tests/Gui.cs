@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -53,9 +54,13 @@ namespace Spracheditor.Tests
             return path;
         }
 
-        public static void Run(Action body)
+        /// <summary>
+        /// One UI thread serves every test, since Mono's Windows Forms marshals to the first.
+        /// </summary>
+        static readonly BlockingCollection<Action> jobs = new BlockingCollection<Action>();
+
+        static Gui()
         {
-            Exception error = null;
             Thread thread = new Thread(() =>
             {
                 HashSet<Form> answered = new HashSet<Form>();
@@ -66,6 +71,8 @@ namespace Spracheditor.Tests
                     foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
                         if (form.Modal && form.Visible && answered.Add(form))
                         {
+                            // A dialog shows the same form each time it opens.
+                            form.VisibleChanged += (o, a) => answered.Remove(form);
                             FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                             if (text != null)
                                 Messages.Add((string)text.GetValue(form));
@@ -75,24 +82,38 @@ namespace Spracheditor.Tests
                                 form.DialogResult = DialogResult.Cancel;
                         }
                 };
-                try
+                timer.Start();
+                foreach (Action job in jobs.GetConsumingEnumerable())
+                    job();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            {
+                jobs.Add(() =>
                 {
                     answers.Clear();
                     Messages.Clear();
-                    timer.Start();
-                    body();
-                }
-                catch (Exception e)
-                {
-                    error = e;
-                }
-                timer.Dispose();
-                foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
-                    form.Dispose();
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+                    try
+                    {
+                        body();
+                    }
+                    catch (Exception e)
+                    {
+                        error = e;
+                    }
+                    foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
+                        form.Dispose();
+                    done.Set();
+                });
+                done.Wait();
+            }
             if (error != null)
                 throw new TargetInvocationException(error);
         }
@@ -111,7 +132,8 @@ namespace Spracheditor.Tests
 
         public static Action<Form> Reply(DialogResult result)
         {
-            return form => form.DialogResult = result;
+            // The form may belong to a worker thread, as the Importer's message boxes do.
+            return form => form.BeginInvoke((Action)(() => form.DialogResult = result));
         }
 
         /// <summary>
