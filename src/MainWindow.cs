@@ -596,9 +596,11 @@ namespace Spracheditor
                         // sendFileCompleted runs.
                         this._client.SendAsync(mail, file);
                         this._sendingMail = true;
-                        MessageBox.Show(Resources.Sending, Resources.Info, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        // The items are switched before the message box, while whose loop the send
+                        // can already complete and switch them back.
                         this.sprachdateiHochladenToolStripMenuItem.Enabled = false;
                         this.hochladenAbbrechenToolStripMenuItem.Enabled = true;
+                        MessageBox.Show(Resources.Sending, Resources.Info, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
                 else if (this._sendingMail)
@@ -630,7 +632,7 @@ namespace Spracheditor
             // A failed delete is ignored, and the temporary file then stays behind.
             try { File.Delete((string)e.UserState); }
             catch { }
-            if (e.Cancelled)
+            if (e.Cancelled || sender != this._client)
             {
                 MessageBox.Show(Resources.SendCanceled, Resources.Info, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -656,6 +658,9 @@ namespace Spracheditor
             if (this._sendingMail = this._client != null)
             {
                 this._client.SendAsyncCancel();
+                // Mono's SmtpClient reports a cancelled send as a completed one; letting go of
+                // the client marks it as cancelled for sendFileCompleted.
+                this._client = null;
             }
         }
 

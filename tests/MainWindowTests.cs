@@ -1,9 +1,11 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using Spracheditor.Sound;
 using Xunit;
@@ -280,6 +282,49 @@ namespace Spracheditor.Tests
                 Match attachment = Regex.Match(text, @"content-transfer-encoding: base64\r?\n(?:.+\r?\n)*\r?\n((?:[A-Za-z0-9+/=]+\r?\n)+)", RegexOptions.IgnoreCase);
                 Assert.Equal(File.ReadAllBytes(voice), Convert.FromBase64String(attachment.Groups[1].Value));
             }
+        }
+
+        [Fact]
+        public void UploadReportsAFailedSendAndEndsACancelledOne()
+        {
+            Gui.Run(() =>
+            {
+                MainWindow window = Start(voice);
+                ToolStripItem upload = (ToolStripItem)Gui.Get(window, "sprachdateiHochladenToolStripMenuItem");
+                Action<Form> confirm = form => ((Button)Gui.Get(form, "button1")).PerformClick();
+                Gui.Answer(confirm);
+                upload.PerformClick();
+                Gui.WaitFor(() => Gui.Messages.Count == 2);
+                Assert.StartsWith("Fehler beim Hochladen: ", Gui.Messages[1]);
+                Assert.True(upload.Enabled);
+
+                // A server that answers each command after a pause, so the send is still running.
+                TcpListener slow = new TcpListener(IPAddress.Loopback, 2525);
+                slow.Start();
+                new Thread(() =>
+                {
+                    using (TcpClient client = slow.AcceptTcpClient())
+                    using (StreamReader reader = new StreamReader(client.GetStream()))
+                    using (StreamWriter writer = new StreamWriter(client.GetStream()))
+                    {
+                        writer.AutoFlush = true;
+                        writer.Write("220 slow\r\n");
+                        while (reader.ReadLine() != null)
+                        {
+                            Thread.Sleep(200);
+                            writer.Write("250 ok\r\n");
+                        }
+                    }
+                }) { IsBackground = true }.Start();
+                Gui.Messages.Clear();
+                Gui.Answer(confirm);
+                upload.PerformClick();
+                Gui.Click(window, "hochladenAbbrechenToolStripMenuItem");
+                Gui.WaitFor(() => Gui.Messages.Count == 2);
+                slow.Stop();
+                Assert.Equal("Das Hochladen wurde abgebrochen.", Gui.Messages[1]);
+                Assert.True(upload.Enabled);
+            });
         }
     }
 }
