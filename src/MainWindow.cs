@@ -596,8 +596,8 @@ namespace Spracheditor
                         // sendFileCompleted runs.
                         this._client.SendAsync(mail, file);
                         this._sendingMail = true;
-                        // The items are switched before the message box, while whose loop the send
-                        // can already complete and switch them back.
+                        // Switched before the message box: the send can complete inside its message
+                        // loop and switch them back.
                         this.sprachdateiHochladenToolStripMenuItem.Enabled = false;
                         this.hochladenAbbrechenToolStripMenuItem.Enabled = true;
                         MessageBox.Show(Resources.Sending, Resources.Info, MessageBoxButtons.OK, MessageBoxIcon.Information);
