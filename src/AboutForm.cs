@@ -35,7 +35,8 @@ namespace Spracheditor
             this.SuspendLayout();
             label1.Location = new System.Drawing.Point(12, 20);
             label1.Size = new System.Drawing.Size(260, 40);
-            label1.Text = Application.ProductName + "\n" + Application.ProductVersion;
+            System.Reflection.AssemblyName program = typeof(AboutForm).Assembly.GetName();
+            label1.Text = program.Name + "\n" + program.Version;
             label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             label1.Name = "label1";
             button1.Location = new System.Drawing.Point(105, 72);
