@@ -353,9 +353,13 @@ namespace Spracheditor
             if (this.folderBrowserDialog1.ShowDialog() == DialogResult.OK)
             {
                 // Both import-all entries are disabled so Importer is not started while it is
-                // busy. Importer_RunWorkerCompleted enables them again.
+                // busy, and open and close so _loadable is not replaced under it.
+                // Importer_RunWorkerCompleted enables them again.
                 this.allesImportierenToolStripMenuItem.Enabled = false;
                 this.allesImportierenToolStripMenuItem1.Enabled = false;
+                this.öffnenToolStripMenuItem.Enabled = false;
+                this.öffnenToolStripButton.Enabled = false;
+                this.schließenToolStripMenuItem.Enabled = false;
                 this.loadingProgressbar.Visible = true;
                 Importer.RunWorkerAsync(this.folderBrowserDialog1.SelectedPath);
             }
@@ -761,7 +765,7 @@ namespace Spracheditor
         {
             BackgroundWorker worker = sender as BackgroundWorker;
             // This runs on the worker thread and reads and writes _loadable directly, while the
-            // import-all items are disabled.
+            // import-all, open and close items are disabled.
             if (this._loadable != null)
             {
                 for (int i = 0; i < this._loadable.Count(); i++)
@@ -835,6 +839,9 @@ namespace Spracheditor
             this.progressBar1.Visible = true;
             this.allesImportierenToolStripMenuItem.Enabled = true;
             this.allesImportierenToolStripMenuItem1.Enabled = true;
+            this.öffnenToolStripMenuItem.Enabled = true;
+            this.öffnenToolStripButton.Enabled = true;
+            this.schließenToolStripMenuItem.Enabled = true;
             this.loadingProgressbar.Visible = false;
             this.statusLabel.Text = Resources.Ready;
         }

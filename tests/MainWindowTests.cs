@@ -165,9 +165,12 @@ namespace Spracheditor.Tests
                 File.Copy(Gui.Data("long.ogg"), Path.Combine(folder, "R66_00.ogg"), true);
                 Gui.Answer(Gui.Folder(folderDialog, folder), Gui.Reply(DialogResult.Ignore));
                 Gui.Click(window, "allesImportierenToolStripMenuItem");
+                // The file can't be closed under the running import.
+                Gui.Click(window, "schließenToolStripMenuItem");
                 ToolStripItem importAll = (ToolStripItem)Gui.Get(window, "allesImportierenToolStripMenuItem");
                 Gui.WaitFor(() => importAll.Enabled);
                 Assert.Equal(new[] { "Die Datei R66_05.ogg wurde nicht gefunden." }, Gui.Messages);
+                Assert.Equal(76, List(window).Items.Count);
 
                 Gui.Answer(Gui.Reply(DialogResult.Yes));
                 Gui.Click(window, "beendenToolStripMenuItem");
