@@ -313,8 +313,10 @@ namespace Spracheditor
             {
                 MessageBox.Show(e.ReasonForFailure);
             }
-            // Every finished playback lowers the counter that play raised.
-            this._playid--;
+            // Only the newest playback lowers the counter that play raised, so it stays at or
+            // above every id still playing; a stopped one was already counted off by stop.
+            if (e.PlayId == this._playid && !e.StopRequest)
+                this._playid--;
         }
 
         /// <summary>

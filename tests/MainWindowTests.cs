@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -120,6 +122,18 @@ namespace Spracheditor.Tests
                 Gui.WaitFor(() => result != null);
                 Assert.True(result.Success);
                 Assert.Equal(0, (int)Gui.Get(window, "_playid"));
+
+                // A short clip ends while a long one plays; the next clip gets an id of its own.
+                List<int> ids = new List<int>();
+                ((OggPlayManager)Gui.Get(window, "_oggPlayer")).PlayOggFileResult += (s, e) => { lock (ids) ids.Add(e.PlayId); };
+                Gui.Click(window, "wiedergabeToolStripMenuItem");
+                List(window).Items[3].Selected = true;
+                Gui.Click(window, "wiedergabeToolStripMenuItem");
+                Gui.WaitFor(() => { lock (ids) return ids.Count == 1; });
+                List(window).Items[0].Selected = true;
+                Gui.Click(window, "wiedergabeToolStripMenuItem");
+                Gui.WaitFor(() => { lock (ids) return ids.Count == 3; });
+                Assert.Equal(3, ids.Distinct().Count());
             });
         }
 
