@@ -163,10 +163,11 @@ namespace Spracheditor
         /// </summary>
         public void Save(string filename)
         {
-            System.IO.Stream file = System.IO.File.Open(filename, System.IO.FileMode.Create);
-            System.IO.BinaryWriter writer = new System.IO.BinaryWriter(file);
-            writer.Write(this.Bitstream);
-            file.Close();
+            using (System.IO.Stream file = System.IO.File.Open(filename, System.IO.FileMode.Create))
+            {
+                System.IO.BinaryWriter writer = new System.IO.BinaryWriter(file);
+                writer.Write(this.Bitstream);
+            }
         }
     }
 }

@@ -28,7 +28,9 @@ namespace Spracheditor
 				while (result != 0)
 				{
 					result = ogg.read(buffer, desiredBytesRead, 0, 2, 1, bitstream);
-					comments.Write(buffer, 0, result);
+					// A negative result marks a hole in the data, which is skipped.
+					if (result > 0)
+						comments.Write(buffer, 0, result);
 				}
 				comments.Seek(0, SeekOrigin.Begin);
 				return comments;

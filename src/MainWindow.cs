@@ -597,6 +597,9 @@ namespace Spracheditor
                         // Host and port come from the program's configuration (system.net/mailSettings).
                         this._client = new SmtpClient();
                         this._client.Credentials = new NetworkCredential("voicefiles@mail.example", "<SMTP_PASSWORD>");
+                        // Disposing the mail first closes the attachment, so sendFileCompleted can
+                        // delete the temporary file.
+                        this._client.SendCompleted += delegate { mail.Dispose(); };
                         this._client.SendCompleted += new SendCompletedEventHandler(sendFileCompleted);
                         // SendAsync returns at once. _sendingMail blocks a second send until
                         // sendFileCompleted runs.

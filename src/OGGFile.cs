@@ -103,7 +103,7 @@ namespace Spracheditor
                     r.BaseStream.Read(header, 0, 3);
 
                     // check if valid
-                    if (header[0] != 0x52 && header[1] != 0x36 && header[2] != 0x36) throw ExceptionFactory.InvalidDataException(String.Format(Resources.InvalidFile, Path.GetFileName(filename)));
+                    if (header[0] != 0x52 || header[1] != 0x36 || header[2] != 0x36) throw ExceptionFactory.InvalidDataException(String.Format(Resources.InvalidFile, Path.GetFileName(filename)));
 
                     // read file
                     r.BaseStream.Seek(0, SeekOrigin.Begin);
@@ -113,11 +113,11 @@ namespace Spracheditor
                         byte[] Id = new byte[1];
                         r.BaseStream.Read(Id, 0, 1);
                         StringBuilder builder = new StringBuilder();
-                        // Bytes are cast to char one by one, without code page mapping, until a
-                        // zero byte.
+                        // Bytes are read one by one until a zero byte, in code page 850 as Save
+                        // writes them.
                         while (Id[0] != 0)
                         {
-                            builder.Append((char)Id[0]);
+                            builder.Append(Encoding.GetEncoding(850).GetString(Id));
                             // A file that ends inside an identifier is cut short.
                             if (r.BaseStream.Read(Id, 0, 1) == 0)
                                 throw ExceptionFactory.InvalidDataException(String.Format(Resources.InvalidFile, Path.GetFileName(filename)));
@@ -272,9 +272,9 @@ namespace Spracheditor
         }
         private OggStream get(int no)
         {
-            // Walks the list from the head, so the cost grows with no. An index at or beyond Count
-            // throws.
-            if (no < _streams.Count)
+            // Walks the list from the head, so the cost grows with no. An index below 0 or at or
+            // beyond Count throws.
+            if (no >= 0 && no < _streams.Count)
             {
                 LinkedListNode<OggStream> c = _streams.First;
                 for (int i = 0; i < no; i++)

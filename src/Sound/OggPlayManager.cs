@@ -52,8 +52,9 @@ namespace Spracheditor.Sound
 		/// </summary>
 		public event EventHandler<OggPlayEventArgs> StopOggFileNow
 		{
-			// Each OggPlayThreadInfo subscribes here when it is built; StopOggFile raises this to
-			// all of them, and each one checks the PlayId itself.
+			// Each OggPlayThreadInfo subscribes here when it is built and unsubscribes when its
+			// thread ends; StopOggFile raises this to all of them, and each one checks the PlayId
+			// itself.
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add { stopOggFileNow += value; }
 			[MethodImpl(MethodImplOptions.Synchronized)]
@@ -270,13 +271,15 @@ namespace Spracheditor.Sound
 		/// Stop the playback of the Ogg Vorbis file associated with this playback id.
 		/// </summary>
 		/// <param name="playId">The item to be played is this number.</param>
+		[MethodImpl(MethodImplOptions.Synchronized)]
 		public void StopOggFile(int playId)
 		{
 			// Create event information wrapper to pass across threads.  Indicate this is a stop event for the given buffer id.
 			OggPlayEventArgs newOggInfo = new OggPlayEventArgs(playId, true);
-			// Raised synchronously on the caller's thread. Every clip with a matching PlayId
-			// stops, so reusing an id stops all clips that share it. With no listeners nothing
-			// happens.
+			// Raised synchronously on the caller's thread, under the monitor of the event
+			// accessors, so a clip that ends cannot unsubscribe in between. Every clip with a
+			// matching PlayId stops, so reusing an id stops all clips that share it. With no
+			// listeners nothing happens.
 			if (null != stopOggFileNow)
 				stopOggFileNow(this, newOggInfo);
 		}
@@ -315,7 +318,8 @@ namespace Spracheditor.Sound
 			public OggPlayThreadInfo(OggPlayEventArgs oggInfo, int bitsPerSample, bool wantGlobalFocus, Device directSound, OggPlayManager oggPlay)
 			{
 				// One instance per clip holds what the thread procedure needs. It subscribes to
-				// the manager's StopOggFileNow here, so it receives every stop request.
+				// the manager's StopOggFileNow here, so it receives every stop request until its
+				// thread ends.
 				if (null == oggInfo) throw new ArgumentNullException("oggInfo");
 				if (null == directSound) throw new ArgumentNullException("directSound");
 				if (null == oggPlay) throw new ArgumentNullException("oggPlay");
@@ -325,8 +329,8 @@ namespace Spracheditor.Sound
 				this.directSoundDevice = directSound;
 				this.wantGlobalFocus = wantGlobalFocus;
 				this.oggPlay = oggPlay;
-				// Add only to the owning thread's queue
-				this.oggPlay.stopOggFileNow += InterruptOggFilePlayback;
+				// Add only to the owning thread's queue; the decode thread removes it when it ends.
+				this.oggPlay.StopOggFileNow += InterruptOggFilePlayback;
 			}
 			/// <summary>
 			/// Constructor that fills the OggInfo part of the structure.
@@ -701,6 +705,7 @@ namespace Spracheditor.Sound
 						notificationControlEvent3.SafeWaitHandle.Close();
 						notificationControlEvent3 = null;
 					}
+					oggPlay.StopOggFileNow -= InterruptOggFilePlayback;
 				}
 			}
 		}
