@@ -198,9 +198,9 @@ namespace Spracheditor.Sound
 		{
 			// Create event information wrapper to pass across threads.
 			OggPlayEventArgs newOggInfo = new OggPlayEventArgs(playId, fileName, volumeLevel, balance);
-			// EightBits (0) selects 8-bit decoding and any other value selects 16. Focus and
+			// EightBits selects 8-bit decoding and any other value selects 16. Focus and
 			// device are captured now, so later property changes do not reach this clip.
-			OggPlayThreadInfo oggThreadInfo = new OggPlayThreadInfo(newOggInfo, fileName, (OggFileSampleSize == 0) ? 8 : 16, globalFocus, directSoundDevice, this);
+			OggPlayThreadInfo oggThreadInfo = new OggPlayThreadInfo(newOggInfo, fileName, (OggFileSampleSize == SampleSize.EightBits) ? 8 : 16, globalFocus, directSoundDevice, this);
 			Thread playThread = new Thread(oggThreadInfo.PlayOggDecodeThreadProc);
 			// Store (including wait on join) in list of threads.
 			if (null != playThread)
@@ -226,7 +226,7 @@ namespace Spracheditor.Sound
 			OggPlayEventArgs newOggInfo = new OggPlayEventArgs(playId, volumeLevel, balance);
 			// The new thread reads this stream, so the caller must not reposition or close it
 			// until PlayOggFileResult arrives for this id.
-			OggPlayThreadInfo oggThreadInfo = new OggPlayThreadInfo(newOggInfo, data, (OggFileSampleSize == 0) ? 8 : 16, globalFocus, directSoundDevice, this);
+			OggPlayThreadInfo oggThreadInfo = new OggPlayThreadInfo(newOggInfo, data, (OggFileSampleSize == SampleSize.EightBits) ? 8 : 16, globalFocus, directSoundDevice, this);
 			Thread playThread = new Thread(oggThreadInfo.PlayOggDecodeThreadProc);
 			// Store (including wait on join) in list of threads.
 			if (null != playThread)
@@ -715,9 +715,6 @@ namespace Spracheditor.Sound
 		/// </summary>
 		public enum SampleSize
 		{
-			/// <summary>
-			/// PlayOggFile relies on EightBits being 0.
-			/// </summary>
 			EightBits = 0,
 			SixteenBits = 1
 		}
