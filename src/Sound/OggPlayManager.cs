@@ -244,11 +244,9 @@ namespace Spracheditor.Sound
 		{
 			// Blocks the calling thread with no limit; on the UI thread the window stops
 			// responding until every clip has ended.
-			foreach (Object queueObject in playbackThreads)
+			foreach (Thread t in playbackThreads)
 			{
-				Thread t = queueObject as Thread;
-				if (null != t)
-					t.Join();
+				t.Join();
 			}
 		}
 		/// <summary>
@@ -260,11 +258,9 @@ namespace Spracheditor.Sound
 		{
 			// Each thread gets the full timeout, so three running clips with 5 s each can wait up
 			// to 15 s in total.
-			foreach (Object queueObject in playbackThreads)
+			foreach (Thread t in playbackThreads)
 			{
-				Thread t = queueObject as Thread;
-				if (null != t)
-					t.Join(timeOut);
+				t.Join(timeOut);
 			}
 		}
 		/// <summary>
@@ -418,9 +414,9 @@ namespace Spracheditor.Sound
 				bool eof = false;
 				// True until the ring buffer has been filled once. While it is true, chunks go in
 				// linearly and Play has not yet been called.
-				bool isPlaying = true;
+				bool prefilling = true;
 				WaveFormat waveFormat;
-				int writeByteCount;
+				int bufferFrames;
 				byte[] buffer;
 				int[] bitstream;
 				MemoryStream preloadBuffer = null;
@@ -441,7 +437,7 @@ namespace Spracheditor.Sound
 							if (null != playBuffer) playBuffer.Stop();
 							break;
 						}
-						/// void *Buffer, int Length, int BigEndianPacking, int Word, int Sgned, int *Bitstream
+						// void *Buffer, int Length, int BigEndianPacking, int Word, int Sgned, int *Bitstream
 						result = ogg.read(buffer, buffer.Length, 0, bitsPerSample / 8, 1, bitstream);
 						// Be silent/end of file
 						if (result == 0)
@@ -483,9 +479,9 @@ namespace Spracheditor.Sound
 							blockAlign = channels * (bitsPerSample / 8);
 							bytesPerSec = rate * blockAlign;
 
-							// This is a frame count (rate × seconds), not bytes. The buffer size
-							// in bytes is this value × blockAlign.
-							writeByteCount = (int)(rate * outputDuration);
+							// A frame count (rate × seconds). The buffer size in bytes is this
+							// value × blockAlign.
+							bufferFrames = (int)(rate * outputDuration);
 
 							waveFormat.AverageBytesPerSecond = bytesPerSec;
 							waveFormat.BitsPerSample = (short)bitsPerSample;
@@ -498,7 +494,7 @@ namespace Spracheditor.Sound
 							playBufferDescription = new BufferDescription();
 
 							playBufferDescription.Format = waveFormat;
-							playBufferDescription.BufferBytes = outputBufferSize = (writeByteCount * blockAlign);
+							playBufferDescription.BufferBytes = outputBufferSize = (bufferFrames * blockAlign);
 							playBufferDescription.CanGetCurrentPosition = true;
 							playBufferDescription.ControlPositionNotify = true;
 							playBufferDescription.ControlVolume = true;
@@ -516,9 +512,9 @@ namespace Spracheditor.Sound
 							BufferPositionNotify[] bufferPositionNotifyArray = new BufferPositionNotify[3];
 							bufferPositionNotifyArray[0].Offset = 0;
 							bufferPositionNotifyArray[0].EventNotifyHandle = notificationControlEvent1.SafeWaitHandle.DangerousGetHandle();
-							bufferPositionNotifyArray[1].Offset = writeByteCount / 3 * blockAlign;
+							bufferPositionNotifyArray[1].Offset = bufferFrames / 3 * blockAlign;
 							bufferPositionNotifyArray[1].EventNotifyHandle = notificationControlEvent1.SafeWaitHandle.DangerousGetHandle();
-							bufferPositionNotifyArray[2].Offset = writeByteCount * 2 / 3 * blockAlign;
+							bufferPositionNotifyArray[2].Offset = bufferFrames * 2 / 3 * blockAlign;
 							bufferPositionNotifyArray[2].EventNotifyHandle = notificationControlEvent1.SafeWaitHandle.DangerousGetHandle();
 
 							// Positions are set before any Play call, because DirectSound does not
@@ -534,7 +530,7 @@ namespace Spracheditor.Sound
 						{
 							// A clip shorter than the ring buffer never finished the prefill, so
 							// playback starts only here.
-							if (isPlaying)
+							if (prefilling)
 							{
 								playBuffer.Play(0, BufferPlayFlags.Looping);
 							}
@@ -577,7 +573,7 @@ namespace Spracheditor.Sound
 						preloadBuffer.Position = 0;
 
 						bytesWrittenToBlock = 0;
-						if (isPlaying)
+						if (prefilling)
 						{
 							// Prefill copies only what fits before the buffer end. When the buffer
 							// fills partway through a chunk, the rest goes through the streaming
@@ -593,7 +589,7 @@ namespace Spracheditor.Sound
 							// here on, writes must wait for the play cursor.
 							if (outputBufferSize == writerPosition)
 							{
-								isPlaying = false;
+								prefilling = false;
 								writerPosition = 0;
 								playBuffer.Play(0, BufferPlayFlags.Looping);
 								Thread.Sleep(0);
@@ -605,7 +601,7 @@ namespace Spracheditor.Sound
 						} /* first playback */
 						while (bytesWrittenToBlock < preloadBuffer.Length)
 						{
-							int progress = 0;
+							int freeBytes = 0;
 							int playPosition = playBuffer.PlayPosition;
 							int writePosition = playBuffer.WritePosition;
 							// Free space is the gap from the writer up to the play cursor, never
@@ -613,19 +609,19 @@ namespace Spracheditor.Sound
 							// Example: 176400-byte buffer, writer 150000, play 20000, write 25000
 							// gives 176400 − 150000 + 20000 = 46400.
 							if (writerPosition < playPosition && !(writePosition < playPosition && writePosition >= writerPosition))
-								progress = playPosition - writerPosition;
+								freeBytes = playPosition - writerPosition;
 							else if (writerPosition > writePosition && writePosition >= playPosition)
-								progress = outputBufferSize - writerPosition + playPosition;
+								freeBytes = outputBufferSize - writerPosition + playPosition;
 
-							if (progress > 0)
+							if (freeBytes > 0)
 							{
 								// Capped at the unwritten rest of this chunk, at most 4096 bytes.
-								progress = (int)Math.Min(progress, (long)(preloadBuffer.Length - bytesWrittenToBlock));
+								freeBytes = (int)Math.Min(freeBytes, (long)(preloadBuffer.Length - bytesWrittenToBlock));
 								preloadBuffer.Position = bytesWrittenToBlock;
-								playBuffer.Write(writerPosition, preloadBuffer, progress, LockFlag.None);
-								writerPosition = (writerPosition + (progress)) % (outputBufferSize);
+								playBuffer.Write(writerPosition, preloadBuffer, freeBytes, LockFlag.None);
+								writerPosition = (writerPosition + freeBytes) % outputBufferSize;
 								lastPlayPosition = playPosition;
-								bytesWrittenToBlock += progress;
+								bytesWrittenToBlock += freeBytes;
 							}
 							else
 							{
