@@ -13,7 +13,7 @@ namespace Spracheditor
 			/// </summary>
 			public static MemoryStream Decode(Stream input)
 			{
-				MemoryStream comments = new MemoryStream();
+				MemoryStream pcm = new MemoryStream();
 				// Get info
 				VorbisFile ogg = new VorbisFile(input, null, 0);
 				Info info = ogg.getInfo(-1);
@@ -30,10 +30,10 @@ namespace Spracheditor
 					result = ogg.read(buffer, desiredBytesRead, 0, 2, 1, bitstream);
 					// A negative result marks a hole in the data, which is skipped.
 					if (result > 0)
-						comments.Write(buffer, 0, result);
+						pcm.Write(buffer, 0, result);
 				}
-				comments.Seek(0, SeekOrigin.Begin);
-				return comments;
+				pcm.Seek(0, SeekOrigin.Begin);
+				return pcm;
 			}
 		}
 }
