@@ -110,27 +110,27 @@ namespace Spracheditor
                     // Exactly 76 entries are read; the file must contain that many.
                     for (int i = 0; i <= 75; i++)
                     {
-                        byte[] Id = new byte[1];
-                        r.BaseStream.Read(Id, 0, 1);
+                        byte[] bytes = new byte[1];
+                        r.BaseStream.Read(bytes, 0, 1);
                         StringBuilder builder = new StringBuilder();
                         // Bytes are read one by one until a zero byte, in code page 850 as Save
                         // writes them.
-                        while (Id[0] != 0)
+                        while (bytes[0] != 0)
                         {
-                            builder.Append(Encoding.GetEncoding(850).GetString(Id));
+                            builder.Append(Encoding.GetEncoding(850).GetString(bytes));
                             // A file that ends inside an identifier is cut short.
-                            if (r.BaseStream.Read(Id, 0, 1) == 0)
+                            if (r.BaseStream.Read(bytes, 0, 1) == 0)
                                 throw ExceptionFactory.InvalidDataException(String.Format(Resources.InvalidFile, Path.GetFileName(filename)));
                         }
 
                         // Now Read Bitstreams
-                        Id = new byte[4];
-                        r.BaseStream.Read(Id, 0, 4);
+                        bytes = new byte[4];
+                        r.BaseStream.Read(bytes, 0, 4);
                         // BitConverter uses the machine's byte order, which is little-endian on
                         // x86.
-                        int offset = BitConverter.ToInt32(Id, 0);
-                        r.BaseStream.Read(Id, 0, 4);
-                        int size = BitConverter.ToInt32(Id, 0);
+                        int offset = BitConverter.ToInt32(bytes, 0);
+                        r.BaseStream.Read(bytes, 0, 4);
+                        int size = BitConverter.ToInt32(bytes, 0);
                         // Summed as long so that a large offset plus size cannot overflow int and
                         // slip past the length check.
                         if (offset < 0 || size < 0 || (long)offset + (long)size > r.BaseStream.Length)
@@ -139,13 +139,13 @@ namespace Spracheditor
                         OggStream streamdata = new OggStream(offset);
                         streamdata.Identifier = builder.ToString();
                         // Read and store bitstream
-                        Id = new byte[size];
+                        bytes = new byte[size];
                         // After this read the stream sits at the end of the clip, where the next
                         // entry header is read. Entries must therefore lie back to back, as Save
                         // writes them.
                         r.BaseStream.Seek(offset, SeekOrigin.Begin);
-                        r.BaseStream.Read(Id, 0, size);
-                        streamdata.Bitstream = Id;
+                        r.BaseStream.Read(bytes, 0, size);
+                        streamdata.Bitstream = bytes;
 
                         _streams.AddLast(streamdata);
 
