@@ -113,7 +113,6 @@ namespace Spracheditor.DB
                 {
                     if (this.Length <= 32767)
                     {
-                        checksum = new byte[4];
                         checksum = BitConverter.GetBytes(adler32(this.Bitstream));
                         // Reversing gives the big-endian order of the zlib trailer.
                         Array.Reverse(checksum);
