@@ -75,7 +75,7 @@ namespace Spracheditor.DB
             return header;
         }
 
-        public int Length
+        public new int Length
         {
             get
             {
