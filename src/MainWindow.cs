@@ -275,10 +275,9 @@ namespace Spracheditor
             {
                 if (this._selected != null)
                 {
-                    // "+= 1" yields the new counter value, so each call gets its own id. The
-                    // bitstream is wrapped in a MemoryStream, so playback reads from memory and
-                    // not from disk.
-                    this._oggPlayer.PlayOggFile(new MemoryStream(this._loadable.OggStream(this._selected.Index).Bitstream), this._playid += 1, this._volume, 0);
+                    // Each call gets its own id. The bitstream is wrapped in a MemoryStream, so
+                    // playback reads from memory and not from disk.
+                    this._oggPlayer.PlayOggFile(new MemoryStream(this._loadable.OggStream(this._selected.Index).Bitstream), ++this._playid, this._volume, 0);
                 }
             }
             catch (Exception ex)
@@ -716,7 +715,7 @@ namespace Spracheditor
             {
                 if (s[0] != null)
                 {
-                    this.openFile(s[0].ToString());
+                    this.openFile(s[0]);
                 }
             }
             else
