@@ -8,7 +8,7 @@ namespace Spracheditor
         /// </summary>
         public static string FormatSize(int size)
         {
-            float floatsize = (float)size;
+            float floatsize = size;
             float a;
             string f_size = string.Empty;
 
