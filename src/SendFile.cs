@@ -104,9 +104,8 @@ namespace Spracheditor
             this.FormClosing += new FormClosingEventHandler(SendFile_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
-            #endregion
-
         }
+        #endregion
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
